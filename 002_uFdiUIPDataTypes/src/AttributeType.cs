@@ -1,0 +1,10 @@
+namespace uFdiUIP.DataTypes
+{
+    /// <summary>
+    /// The EP attribute that a write specifier addresses.
+    /// </summary>
+    public enum AttributeType
+    {
+        Value
+    }
+}
