@@ -208,9 +208,9 @@ namespace uFdiUIP.DataTypes.DataValues
                 case DataType.Binary:
                     {
                         // The input is read as hexadecimal digits into a long; the output array
-                        // has one byte per input character.
+                        // has one byte per two input characters.
                         var binaryString = value.ToString();
-                        var binaryBytes = new byte[binaryString.Length];
+                        var binaryBytes = new byte[(binaryString.Length + 1) / 2];
                         long result;
                         if (!long.TryParse(binaryString, System.Globalization.NumberStyles.HexNumber, null, out result))
                         {
@@ -219,10 +219,10 @@ namespace uFdiUIP.DataTypes.DataValues
 
                         var bytes = BitConverter.GetBytes(result);
                         // BitConverter gives least significant byte first on little-endian hosts;
-                        // reversing puts the most significant byte first before the leading bytes
-                        // are copied.
+                        // reversing puts the most significant byte first before the trailing bytes,
+                        // which hold the value, are copied right-aligned.
                         Array.Reverse(bytes);
-                        Array.Copy(bytes, 0, binaryBytes, 0, binaryBytes.Length);
+                        Array.Copy(bytes, Math.Max(0, bytes.Length - binaryBytes.Length), binaryBytes, Math.Max(0, binaryBytes.Length - bytes.Length), Math.Min(bytes.Length, binaryBytes.Length));
                         return new BinaryValue(binaryBytes);
                     }
 
