@@ -147,8 +147,8 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel
 
             if (_EditContextManager != null)
             {//Changes in Device
-                // Subscribes again on every call, so calling UpdateStatusBarInfo twice attaches
-                // the handler twice. Dispose removes only one subscription.
+                // Removed first, so repeated calls keep a single subscription for Dispose to remove.
+                _EditContextManager.ActiveEditContextChanged -= ActiveEditContextChanged;
                 _EditContextManager.ActiveEditContextChanged += ActiveEditContextChanged;
             }
         }
@@ -488,11 +488,15 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel
             {
                 if (_EditContextManager != null)
                 {
-                    // Detaches only from the manager. The handler stays attached to the active
-                    // context's Changed event, so that context can still call
-                    // OnEditContextChanged, which reads _Dispatcher after it has been set to null.
                     _EditContextManager.ActiveEditContextChanged -= ActiveEditContextChanged;
                     _EditContextManager = null;
+                }
+                if (_ActiveEditContext != null)
+                {
+                    // Detaches from the last active context as well, so an edit or commit after
+                    // Dispose cannot reach OnEditContextChanged and the nulled _Dispatcher.
+                    _ActiveEditContext.Changed -= this.OnEditContextChanged;
+                    _ActiveEditContext = null;
                 }
                 // Cleared through the setters, so bound views receive change notifications. The
                 // thread-affinity of those notifications is the caller's concern.
