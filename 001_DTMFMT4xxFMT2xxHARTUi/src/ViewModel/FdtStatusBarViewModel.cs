@@ -68,11 +68,10 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel
 
         private Visibility _CommunicationInProgress = Visibility.Collapsed;
         /// <summary>
-        /// Writes are dropped unless the stored status equals the raw Connected constant. Once
-        /// UpdateCommunicationStatus has replaced it with localized text this compare can fail, so
-        /// the progress indicator can stay collapsed while connected.
+        /// Writes are dropped unless the stored status is the localized Connected text, which
+        /// UpdateCommunicationStatus stores while connected.
         /// </summary>
-        public Visibility CommunicationInProgress { get { return _CommunicationInProgress; } set { if (_CommunicationStatus == CommunicationStatusConst.Connected) { this._CommunicationInProgress = value; OnPropertyChanged("CommunicationInProgress"); } } }
+        public Visibility CommunicationInProgress { get { return _CommunicationInProgress; } set { if (_CommunicationStatus == _Resources.GetString("Res_Connected")) { this._CommunicationInProgress = value; OnPropertyChanged("CommunicationInProgress"); } } }
         public ImageSource ChangesInDevice { get { return this._ChangesInDevice; } set { this._ChangesInDevice = value; OnPropertyChanged("ChangesInDevice"); } }
         public ImageSource DirectMode { get { return this._DirectMode; } set { this._DirectMode = value; OnPropertyChanged("DirectMode"); } }
         #endregion
@@ -202,7 +201,7 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel
             if (_Dispatcher.CheckAccess())
             {
                 // Any status other than Connected hides the progress indicator first. The setter
-                // ignores writes once the stored status is not the connected constant, so this
+                // ignores writes once the stored status is not the connected text, so this
                 // must come before CommunicationStatus is overwritten.
                 if (status != CommunicationStatusConst.Connected) this.CommunicationInProgress = Visibility.Collapsed;
                 // NotConnected is stored as Disconnected, but the icon is chosen from the original
@@ -321,9 +320,7 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel
                 else if (datasourceState.Equals("Datasetunlocked"))
                 {
                     this.DatasourceState = _DtmInfo.StateMachine == DTMState.CONNECTED ? new BitmapImage(new Uri("pack://application:,,,/DTMFMT4xxFMT2xxHART.Ui;component/Resources/device.ico")) : new BitmapImage(new Uri("pack://application:,,,/DTMFMT4xxFMT2xxHART.Ui;component/Resources/database.ico"));
-                    // Unlike the other branches, this text is the raw English word and is not
-                    // localized.
-                    DataSourceStatus = _DtmInfo.StateMachine == DTMState.CONNECTED ? "Device" : "Dataset";
+                    DataSourceStatus = _DtmInfo.StateMachine == DTMState.CONNECTED ? _Resources.GetString("Res_Device") : _Resources.GetString("Res_DataSet");
                 }
             }
             else

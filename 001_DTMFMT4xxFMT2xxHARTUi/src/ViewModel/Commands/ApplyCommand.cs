@@ -110,19 +110,19 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel.Commands
 
             // The progress view is shown before the commit starts. Each exit path below clears it
             // exactly once.
-            _activeEditContext.DeviceUiHostViewModel.IsShowProgressView = true;
+            // Held for the callback, so EndCommit and the progress reset act on the context the commit
+            // started on, even if the active context changes or this command is disposed meanwhile.
+            var editContext = _activeEditContext;
+            editContext.DeviceUiHostViewModel.IsShowProgressView = true;
 
             try
             {//Starts process of commitment and let the editcontext to write changes to the device
-                // The callback reads _activeEditContext when it completes, not when it started. If
-                // the context changes meanwhile, EndCommit and the progress reset act on the new
-                // context.
-                _activeEditContext.BeginCommit(
+                editContext.BeginCommit(
                     (asyncResult) =>
                     {
                         try
                         {
-                            _activeEditContext.EndCommit(asyncResult);
+                            editContext.EndCommit(asyncResult);
                         }
                         catch (Exception ex)
                         {
@@ -132,7 +132,7 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel.Commands
                         {
                             // Cleared even when EndCommit throws, so the progress view cannot stay
                             // up after a failed write.
-                            _activeEditContext.DeviceUiHostViewModel.IsShowProgressView = false;
+                            editContext.DeviceUiHostViewModel.IsShowProgressView = false;
                         }
                     }, null);
             }
@@ -141,7 +141,7 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel.Commands
                 _Log.Error(String.Format("ApplyCommand::Execute:EditContext's BeginCommit is failed \n {0}", ex.ToString()));
                 // A synchronous failure in BeginCommit means no callback will run, so the progress
                 // view is cleared here instead.
-                _activeEditContext.DeviceUiHostViewModel.IsShowProgressView = false;
+                editContext.DeviceUiHostViewModel.IsShowProgressView = false;
 
             }
             _Log.Info("ApplyCommand (-)  Execute");

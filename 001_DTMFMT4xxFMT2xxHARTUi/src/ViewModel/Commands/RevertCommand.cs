@@ -110,17 +110,18 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel.Commands
             // The progress view must be cleared on every path. The callback clears it in finally,
             // and the catch below covers a BeginRevert that throws before any callback is
             // scheduled.
-            _activeEditContext.DeviceUiHostViewModel.IsShowProgressView = true;
+            // Held for the callback, so EndRevert and the progress reset act on the context the revert
+            // started on, even if the active context changes or this command is disposed meanwhile.
+            var editContext = _activeEditContext;
+            editContext.DeviceUiHostViewModel.IsShowProgressView = true;
             try
             {//Starts process of revert and asks the editcontext to revert changes
-                // The callback uses whatever context is active when it completes, which may differ
-                // from the one the revert started on.
-                _activeEditContext.BeginRevert(
+                editContext.BeginRevert(
                     (asyncResult) =>
                     {
                         try
                         {
-                            _activeEditContext.EndRevert(asyncResult);
+                            editContext.EndRevert(asyncResult);
                         }
                         catch (Exception ex)
                         {
@@ -130,14 +131,14 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel.Commands
                         {
                             // Runs whether EndRevert succeeds or throws, so the view always leaves
                             // the progress state once the asynchronous revert finishes.
-                            _activeEditContext.DeviceUiHostViewModel.IsShowProgressView = false;
+                            editContext.DeviceUiHostViewModel.IsShowProgressView = false;
                         }
                     }, null);
             }
             catch (Exception ex)
             {
                 _Log.Error(String.Format("RevertCommand::Execute:EditContext's BeginRevert is failed \n {0}", ex.ToString()));
-                _activeEditContext.DeviceUiHostViewModel.IsShowProgressView = false;
+                editContext.DeviceUiHostViewModel.IsShowProgressView = false;
 
             }
             _Log.Info("RevertCommand (-) Execute");
