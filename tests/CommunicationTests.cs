@@ -84,7 +84,9 @@ namespace Tests
             Assert.Equal(Operation.Write, dpv1.Operation);
             Assert.Equal(1, dpv1.Slot);
             Assert.Equal(2, dpv1.Index);
-            Assert.Equal(new byte[] { 9 }, RoundTrip(new ProfibusDpv1TransactionResponse { Slot = 1, CommunicationData = new byte[] { 9 } }).CommunicationData);
+            var dpv1Response = RoundTrip(new ProfibusDpv1TransactionResponse { Slot = 1, CommunicationData = new byte[] { 9 }, ErrorCode = "DE80" });
+            Assert.Equal(new byte[] { 9 }, dpv1Response.CommunicationData);
+            Assert.Equal("DE80", dpv1Response.ErrorCode);
 
             var ff = RoundTrip(new FFH1TransactionRequest { Index = 1000, SubIndex = 2, Operation = Operation.Read });
             Assert.Equal(Operation.Read, ff.Operation);

@@ -36,6 +36,7 @@ namespace uFdiUIP.DataTypes.Communication.Profibus
         /// <summary>
         /// DPV1 1 status error
         /// </summary>
+        [DataMember(IsRequired = false)]
         public string ErrorCode { get; set; }
 
         /// <summary>
