@@ -61,7 +61,7 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel
         /// text becomes "&lt;role label&gt; : {&lt;role name&gt;}", so reading User back never
         /// returns what was set.
         /// </summary>
-        public string User { get { return this._User; } set { var x = GetUserLevel(value); this._User = _Resources.GetString("Res_UserRole") + " : {" + x + "}"; OnPropertyChanged("User"); } }
+        public string User { get { return this._User; } set { this._User = _Resources.GetString("Res_UserRole") + " : {" + GetUserLevel(value) + "}"; OnPropertyChanged("User"); } }
         public ImageSource DeviceHealth { get { return this._DeviceHealth; } set { this._DeviceHealth = value; OnPropertyChanged("DeviceHealth"); } }
         public string DeviceHealthTooltip { get { return this._DeviceHealthTooltip; } set { this._DeviceHealthTooltip = value; OnPropertyChanged("DeviceHealthTooltip"); } }
 

@@ -15,7 +15,7 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel.Commands
         /// <summary>
         /// Edit context manager instance
         /// </summary>
-        EditContextManager deviceUiHostViewModel;
+        EditContextManager editContextManager;
 
         /// <summary>
         /// UI is executed under this dispatcher, executes the task in UI thread
@@ -43,13 +43,13 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel.Commands
         /// Revert command constructor.
         /// </summary>
         /// <param name="dispatcher"></param>
-        /// <param name="deviceUiHostViewModel"></param>
-        public RevertCommand(Dispatcher dispatcher, EditContextManager deviceUiHostViewModel, ILogger _Log)
+        /// <param name="editContextManager"></param>
+        public RevertCommand(Dispatcher dispatcher, EditContextManager editContextManager, ILogger _Log)
         {
-            this.deviceUiHostViewModel = deviceUiHostViewModel;
+            this.editContextManager = editContextManager;
             // Subscribes immediately, so a null manager throws, and the command stays attached to
             // the manager until Dispose.
-            this.deviceUiHostViewModel.ActiveEditContextChanged += this.ActiveEditContextChanged;
+            this.editContextManager.ActiveEditContextChanged += this.ActiveEditContextChanged;
             this.dispatcher = dispatcher;
             this._Log = _Log;
         }
@@ -153,10 +153,10 @@ namespace DTMFMT4xxFMT2xxHART.Ui.ViewModel.Commands
         {
             if (isDisposable)
             {
-                if (deviceUiHostViewModel != null)
+                if (editContextManager != null)
                 {
-                    deviceUiHostViewModel.ActiveEditContextChanged -= this.ActiveEditContextChanged;
-                    deviceUiHostViewModel = null;
+                    editContextManager.ActiveEditContextChanged -= this.ActiveEditContextChanged;
+                    editContextManager = null;
                 }
                 if (_activeEditContext != null)
                 {
