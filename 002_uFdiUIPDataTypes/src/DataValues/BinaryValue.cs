@@ -12,7 +12,7 @@ namespace uFdiUIP.DataTypes.DataValues
         /// <summary>
         /// Construct an instance of a BinaryValue
         /// </summary>
-        public BinaryValue() : this((byte[]) null)
+        public BinaryValue() : this(null)
         {
         }
 

@@ -240,13 +240,13 @@ namespace uFdiUIP.DataTypes.DataValues
                         // throws.
                         var min = new DoubleValue(range.MinValue.Value);
                         var max = new DoubleValue(range.MaxValue.Value);
-                        return new RangeValue<double>((DataValue<double>) min, (DataValue<double>) max);
+                        return new RangeValue<double>(min, max);
                     }
 
                 case DataType.LocalizedText:
                     {
                         var text = value as LocalizedText;
-                        return text == null ? (DataValue) new LocalizedTextValue() : new LocalizedTextValue(new LocalizedText(text.Locale, text.Text));
+                        return text == null ? new LocalizedTextValue() : new LocalizedTextValue(new LocalizedText(text.Locale, text.Text));
                     }
 
                 // Reached for data types with no case, such as Array and Enumerator, which are
