@@ -15,7 +15,7 @@ namespace Tests
         {
             var root = new DirectoryInfo(AppContext.BaseDirectory);
             while (!File.Exists(Path.Combine(root.FullName, "DTMFMT4xxFMT2xxHART.slnx"))) root = root.Parent;
-            var ui = Path.Combine(root.FullName, "001_DTMFMT4xxFMT2xxHARTUi", "src");
+            var ui = Path.Combine(root.FullName, "DTMFMT4xxFMT2xxHART.Ui");
             var source = File.ReadAllText(Path.Combine(ui, "ViewModel", "FdtStatusBarViewModel.cs"));
             var strings = XDocument.Load(Path.Combine(ui, "Resources", "Strings.resx")).Root.Elements("data")
                 .ToDictionary(data => (string)data.Attribute("name"), data => (string)data.Element("value"));
